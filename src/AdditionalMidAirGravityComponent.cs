@@ -1,0 +1,5 @@
+[Config]
+public sealed class AdditionalMidAirGravityComponent : Entitas.IComponent {
+
+    public float Value;
+}

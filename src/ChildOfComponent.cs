@@ -1,0 +1,4 @@
+public sealed class ChildOfComponent : Entitas.IComponent {
+
+    public int Value;
+}

@@ -1,0 +1,5 @@
+[Config]
+public sealed class ChunkCreationDistanceComponent : Entitas.IComponent {
+
+    public float Value;
+}

@@ -1,0 +1,5 @@
+[Config]
+public sealed class ChunkDefinitionsComponent : Entitas.IComponent {
+
+    public ChunkDefinitions Value;
+}

@@ -1,0 +1,5 @@
+[Config]
+public sealed class ChunkDestructionDistanceComponent : Entitas.IComponent {
+
+    public float Value;
+}

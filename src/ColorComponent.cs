@@ -1,0 +1,4 @@
+public sealed class ColorComponent : Entitas.IComponent {
+
+    public UnityEngine.Color Value;
+}

@@ -1,0 +1,2 @@
+public sealed class DeadComponent : Entitas.IComponent {
+}

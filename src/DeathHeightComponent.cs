@@ -1,0 +1,5 @@
+[Config]
+public sealed class DeathHeightComponent : Entitas.IComponent {
+
+    public float Value;
+}

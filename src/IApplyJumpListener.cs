@@ -1,0 +1,3 @@
+public interface IApplyJumpListener {
+    void OnApplyJump(GameStateEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IApplyJumpRemovedListener {
+    void OnApplyJumpRemoved(GameStateEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IColorListener {
+    void OnColor(GameEntity entity, UnityEngine.Color Value);
+}

@@ -1,0 +1,3 @@
+public interface IDeadListener {
+    void OnDead(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IDeadRemovedListener {
+    void OnDeadRemoved(GameEntity entity);
+}

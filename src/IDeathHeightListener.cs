@@ -1,0 +1,3 @@
+public interface IDeathHeightListener {
+    void OnDeathHeight(ConfigEntity entity, float Value);
+}

@@ -1,0 +1,3 @@
+public interface IDestroyedListener {
+    void OnDestroyed(GameEntity entity);
+}

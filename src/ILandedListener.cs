@@ -1,0 +1,3 @@
+public interface ILandedListener {
+    void OnLanded(GameStateEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IPlatformTypeListener {
+    void OnPlatformType(GameEntity entity, int Value);
+}

@@ -1,0 +1,3 @@
+public interface IPlayerListener {
+    void OnPlayer(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IPlayerTypeListener {
+    void OnPlayerType(GameStateEntity entity, int Value);
+}

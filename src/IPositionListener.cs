@@ -1,0 +1,3 @@
+public interface IPositionListener {
+    void OnPosition(GameEntity entity, UnityEngine.Vector2 Value);
+}

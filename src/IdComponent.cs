@@ -1,0 +1,4 @@
+public sealed class IdComponent : Entitas.IComponent {
+
+    public int Value;
+}

@@ -1,0 +1,5 @@
+[Config]
+public sealed class JumpEndOnStuckTimeoutComponent : Entitas.IComponent {
+
+    public float Value;
+}

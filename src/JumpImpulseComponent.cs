@@ -1,0 +1,5 @@
+[Config]
+public sealed class JumpImpulseComponent : Entitas.IComponent {
+
+    public UnityEngine.Vector2 Value;
+}

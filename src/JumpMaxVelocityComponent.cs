@@ -1,0 +1,5 @@
+[Config]
+public sealed class JumpMaxVelocityComponent : Entitas.IComponent {
+
+    public UnityEngine.Vector2 Value;
+}

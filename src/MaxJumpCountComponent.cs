@@ -1,0 +1,5 @@
+[Config]
+public sealed class MaxJumpCountComponent : Entitas.IComponent {
+
+    public int Value;
+}

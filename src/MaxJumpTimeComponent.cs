@@ -1,0 +1,5 @@
+[Config]
+public sealed class MaxJumpTimeComponent : Entitas.IComponent {
+
+    public float Value;
+}

@@ -1,0 +1,4 @@
+public sealed class PlatformTypeComponent : Entitas.IComponent {
+
+    public int Value;
+}

@@ -1,0 +1,5 @@
+[Config]
+public sealed class PlayerRespawnDelayComponent : Entitas.IComponent {
+
+    public float Value;
+}

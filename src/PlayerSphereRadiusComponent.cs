@@ -1,0 +1,5 @@
+[Config]
+public sealed class PlayerSphereRadiusComponent : Entitas.IComponent {
+
+    public float Value;
+}

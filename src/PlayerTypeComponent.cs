@@ -1,0 +1,4 @@
+public sealed class PlayerTypeComponent : Entitas.IComponent {
+
+    public int Value;
+}

@@ -1,0 +1,4 @@
+public sealed class PositionComponent : Entitas.IComponent {
+
+    public UnityEngine.Vector2 Value;
+}

@@ -1,0 +1,5 @@
+[Config]
+public sealed class TypeCountComponent : Entitas.IComponent {
+
+    public int Value;
+}

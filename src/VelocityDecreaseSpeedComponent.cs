@@ -1,0 +1,5 @@
+[Config]
+public sealed class VelocityDecreaseSpeedComponent : Entitas.IComponent {
+
+    public float Value;
+}

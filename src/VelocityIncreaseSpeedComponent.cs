@@ -1,0 +1,5 @@
+[Config]
+public sealed class VelocityIncreaseSpeedComponent : Entitas.IComponent {
+
+    public float Value;
+}
