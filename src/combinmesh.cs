@@ -44,6 +44,7 @@ public class combinmesh : MonoBehaviour
         else target = this.gameObject;
         if (!target.GetComponent<MeshFilter>()) target.AddComponent<MeshFilter>();
         if (!target.GetComponent<MeshRenderer>()) target.AddComponent<MeshRenderer>();
+        if (!target.GetComponent<MeshCollider>()) target.AddComponent<MeshCollider>();
         filter = target.GetComponent<MeshFilter>();
         render = target.GetComponent<MeshRenderer>();
         // Must run before combineMeshe2, which assigns the atlas to this material.
@@ -167,7 +168,6 @@ public class combinmesh : MonoBehaviour
         this.filter.mesh.CombineMeshes(combine);
         meshes.uv = combineduv.ToArray();
         meshes.uv2 = uv1.ToArray();
-        // Throws unless target has a MeshCollider.
         target.GetComponent<MeshCollider>().sharedMesh = meshes;
         print(Time.realtimeSinceStartup - oo);
         meshcount = filter.mesh.subMeshCount;
