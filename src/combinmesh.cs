@@ -41,7 +41,6 @@ public class combinmesh : MonoBehaviour
         });
 
         if (!target) target = new GameObject();
-        else target = this.gameObject;
         if (!target.GetComponent<MeshFilter>()) target.AddComponent<MeshFilter>();
         if (!target.GetComponent<MeshRenderer>()) target.AddComponent<MeshRenderer>();
         if (!target.GetComponent<MeshCollider>()) target.AddComponent<MeshCollider>();
@@ -92,7 +91,7 @@ public class combinmesh : MonoBehaviour
 
             combine[i].mesh = meshFilters[i].sharedMesh;
 
-            combine[i].transform = meshFilters[i].transform.localToWorldMatrix;//当前物体进行了position缩放转向等操作，transform做相应的转变
+            combine[i].transform = target.transform.worldToLocalMatrix * meshFilters[i].transform.localToWorldMatrix;//当前物体进行了position缩放转向等操作，transform做相应的转变
         }
 
        target.GetComponent<MeshFilter>().mesh = meshes;
@@ -148,14 +147,14 @@ public class combinmesh : MonoBehaviour
             MeshFilter targetMeshFilter = this.gos[i].GetComponent<MeshFilter>();
             Texture2D tex = (Texture2D)targetMeshRenderer.material.mainTexture;
              Mesh mesh = targetMeshFilter.sharedMesh;
-             // uv2 is copied unchanged. Each mesh needs as many uv2 entries as it has vertices, or
-             // the array set below won't match the combined vertex count.
-             uv1.AddRange(mesh.uv2);
+             // uv2 is copied unchanged; a mesh without one adds zeros, so the array set below
+             // matches the combined vertex count.
+             uv1.AddRange(mesh.uv2.Length == mesh.vertexCount ? mesh.uv2 : new Vector2[mesh.vertexCount]);
 
             RecalculateMesh(mesh, rc[i]);
 
             combine[i].mesh = mesh;
-            combine[i].transform = this.gos[i].localToWorldMatrix;//当前物体进行了position缩放转向等操作，transform做相应的转变
+            combine[i].transform = target.transform.worldToLocalMatrix * this.gos[i].localToWorldMatrix;//当前物体进行了position缩放转向等操作，transform做相应的转变
             // Hidden only after its mesh and matrix have been read.
             if (hidegos)
                 targetMeshRenderer.gameObject.SetActive(false);

@@ -70,6 +70,28 @@ public class SceneTests {
         Assert.Equal(1, combiner.meshcount);
     }
 
+    [Fact]
+    public void CombinmeshAwakeKeepsAnAssignedTargetAndFillsMissingUv2() {
+        var parent = new GameObject("parent");
+        var combiner = parent.AddComponent<combinmesh>();
+        combiner.shader = _shader;
+        combiner.size = 40;
+        var target = new GameObject("target");
+        target.transform.position = new Vector3(1f, 2f, 0f);
+        combiner.target = target;
+        Quad(1, new Vector3(1f, 2f, 0f), 8, parent.transform);
+        Quad(2, new Vector3(3f, 2f, 0f), 8, parent.transform).GetComponent<MeshFilter>().mesh.uv2 = new Vector2[0];
+        Quad(3, new Vector3(5f, 2f, 0f), 8, parent.transform);
+
+        parent.SendMessage("Awake");
+
+        var mesh = target.GetComponent<MeshFilter>().mesh;
+        Assert.Same(target, combiner.target);
+        Assert.Equal(new Vector3(0f, 0f, 0f), mesh.vertices[0]);
+        Assert.Equal(new Vector3(3f, 1f, 0f), mesh.vertices[7]);
+        Assert.Equal(new[] { 1f, 1f, 1f, 1f, 0f, 0f, 0f, 0f, 3f, 3f, 3f, 3f }, mesh.uv2.Select(uv => uv.x));
+    }
+
     PackTex PackedScene() {
         var packer = new GameObject("packer").AddComponent<PackTex>();
         packer.padding = 1;
@@ -101,12 +123,13 @@ public class SceneTests {
         var combiner = new GameObject("combiner").AddComponent<combinmesh>();
         combiner.pt = packer;
         var target = new GameObject("target");
+        target.transform.position = new Vector3(1f, 0f, 0f);
 
         combiner.combineMeshe(packer.gos, target, _shader);
 
         var mesh = target.GetComponent<MeshFilter>().mesh;
         Assert.Equal(16, mesh.vertices.Length);
-        Assert.Equal(new Vector3(7f, 1f, 0f), mesh.vertices[15]);
+        Assert.Equal(new Vector3(6f, 1f, 0f), mesh.vertices[15]);
         Assert.Equal(packer.combineduv, mesh.uv);
         Assert.Same(packer.altas, target.GetComponent<Renderer>().material.mainTexture);
         Assert.Equal(1, combiner.meshcount);

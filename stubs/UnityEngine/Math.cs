@@ -79,6 +79,10 @@ namespace UnityEngine {
             get { return Translate(new Vector3(-_translation.x, -_translation.y, -_translation.z)); }
         }
 
+        public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs) {
+            return Translate(lhs.MultiplyPoint3x4(rhs._translation));
+        }
+
         public Vector3 MultiplyPoint3x4(Vector3 point) {
             return new Vector3(point.x + _translation.x, point.y + _translation.y, point.z + _translation.z);
         }

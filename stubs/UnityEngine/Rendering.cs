@@ -11,6 +11,7 @@ namespace UnityEngine {
         public Vector3[] vertices { get { return (Vector3[])_vertices.Clone(); } set { _vertices = (Vector3[])value.Clone(); } }
         public Vector2[] uv { get { return (Vector2[])_uv.Clone(); } set { _uv = (Vector2[])value.Clone(); } }
         public Vector2[] uv2 { get { return (Vector2[])_uv2.Clone(); } set { _uv2 = (Vector2[])value.Clone(); } }
+        public int vertexCount { get { return _vertices.Length; } }
         public int subMeshCount { get; private set; }
 
         public void CombineMeshes(CombineInstance[] combine) {
