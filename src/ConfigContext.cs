@@ -764,7 +764,7 @@ public sealed class ConfigContext : Entitas.Context<ConfigEntity> {
     /// </summary>
     public ConfigContext()
         : base(
-            21,
+            ConfigComponentsLookup.TotalComponents,
             0,
             new Entitas.ContextInfo(
                 "Config",
