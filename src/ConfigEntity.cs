@@ -9,8 +9,8 @@ public sealed class ConfigEntity : Entitas.Entity {
     /// The cast relies on the lookup index matching this component type. Reordering
     /// ConfigComponentsLookup without regenerating these accessors would break every getter.
     /// </summary>
-    public AdditionalMidAirGravityComponent additionalMidAirGravity { get { return (AdditionalMidAirGravityComponent)GetComponent((int)ConfigComponentsLookup.AdditionalMidAirGravity); } }
-    public bool hasAdditionalMidAirGravity { get { return HasComponent((int)ConfigComponentsLookup.AdditionalMidAirGravity); } }
+    public AdditionalMidAirGravityComponent additionalMidAirGravity { get { return (AdditionalMidAirGravityComponent)GetComponent(ConfigComponentsLookup.AdditionalMidAirGravity); } }
+    public bool hasAdditionalMidAirGravity { get { return HasComponent(ConfigComponentsLookup.AdditionalMidAirGravity); } }
 
     /// <summary>
     /// Every Add method takes a component instance from the context's pool for this index, sets its
@@ -18,7 +18,7 @@ public sealed class ConfigEntity : Entitas.Entity {
     /// event already see the new value.
     /// </summary>
     public void AddAdditionalMidAirGravity(float newValue) {
-        var index = (int)ConfigComponentsLookup.AdditionalMidAirGravity;
+        var index = ConfigComponentsLookup.AdditionalMidAirGravity;
         var component = CreateComponent<AdditionalMidAirGravityComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
@@ -30,7 +30,7 @@ public sealed class ConfigEntity : Entitas.Entity {
     /// event so reactive systems see the change.
     /// </summary>
     public void ReplaceAdditionalMidAirGravity(float newValue) {
-        var index = (int)ConfigComponentsLookup.AdditionalMidAirGravity;
+        var index = ConfigComponentsLookup.AdditionalMidAirGravity;
         var component = CreateComponent<AdditionalMidAirGravityComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
@@ -41,89 +41,89 @@ public sealed class ConfigEntity : Entitas.Entity {
     /// instance goes back to the pool, so don't keep a reference to it after removal.
     /// </summary>
     public void RemoveAdditionalMidAirGravity() {
-        RemoveComponent((int)ConfigComponentsLookup.AdditionalMidAirGravity);
+        RemoveComponent(ConfigComponentsLookup.AdditionalMidAirGravity);
     }
 
     /// <summary>
     /// Creation and destruction distances are separate components with no ordering enforced between
     /// them. Any relationship between them is up to the code that sets them.
     /// </summary>
-    public ChunkCreationDistanceComponent chunkCreationDistance { get { return (ChunkCreationDistanceComponent)GetComponent((int)ConfigComponentsLookup.ChunkCreationDistance); } }
-    public bool hasChunkCreationDistance { get { return HasComponent((int)ConfigComponentsLookup.ChunkCreationDistance); } }
+    public ChunkCreationDistanceComponent chunkCreationDistance { get { return (ChunkCreationDistanceComponent)GetComponent(ConfigComponentsLookup.ChunkCreationDistance); } }
+    public bool hasChunkCreationDistance { get { return HasComponent(ConfigComponentsLookup.ChunkCreationDistance); } }
 
     public void AddChunkCreationDistance(float newValue) {
-        var index = (int)ConfigComponentsLookup.ChunkCreationDistance;
+        var index = ConfigComponentsLookup.ChunkCreationDistance;
         var component = CreateComponent<ChunkCreationDistanceComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceChunkCreationDistance(float newValue) {
-        var index = (int)ConfigComponentsLookup.ChunkCreationDistance;
+        var index = ConfigComponentsLookup.ChunkCreationDistance;
         var component = CreateComponent<ChunkCreationDistanceComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveChunkCreationDistance() {
-        RemoveComponent((int)ConfigComponentsLookup.ChunkCreationDistance);
+        RemoveComponent(ConfigComponentsLookup.ChunkCreationDistance);
     }
 
-    public ChunkDefinitionsComponent chunkDefinitions { get { return (ChunkDefinitionsComponent)GetComponent((int)ConfigComponentsLookup.ChunkDefinitions); } }
-    public bool hasChunkDefinitions { get { return HasComponent((int)ConfigComponentsLookup.ChunkDefinitions); } }
+    public ChunkDefinitionsComponent chunkDefinitions { get { return (ChunkDefinitionsComponent)GetComponent(ConfigComponentsLookup.ChunkDefinitions); } }
+    public bool hasChunkDefinitions { get { return HasComponent(ConfigComponentsLookup.ChunkDefinitions); } }
 
     /// <summary>
     /// ChunkDefinitions is a reference type, so the component stores the same object the caller
     /// passes in.
     /// </summary>
     public void AddChunkDefinitions(ChunkDefinitions newValue) {
-        var index = (int)ConfigComponentsLookup.ChunkDefinitions;
+        var index = ConfigComponentsLookup.ChunkDefinitions;
         var component = CreateComponent<ChunkDefinitionsComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceChunkDefinitions(ChunkDefinitions newValue) {
-        var index = (int)ConfigComponentsLookup.ChunkDefinitions;
+        var index = ConfigComponentsLookup.ChunkDefinitions;
         var component = CreateComponent<ChunkDefinitionsComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveChunkDefinitions() {
-        RemoveComponent((int)ConfigComponentsLookup.ChunkDefinitions);
+        RemoveComponent(ConfigComponentsLookup.ChunkDefinitions);
     }
 
-    public ChunkDestructionDistanceComponent chunkDestructionDistance { get { return (ChunkDestructionDistanceComponent)GetComponent((int)ConfigComponentsLookup.ChunkDestructionDistance); } }
-    public bool hasChunkDestructionDistance { get { return HasComponent((int)ConfigComponentsLookup.ChunkDestructionDistance); } }
+    public ChunkDestructionDistanceComponent chunkDestructionDistance { get { return (ChunkDestructionDistanceComponent)GetComponent(ConfigComponentsLookup.ChunkDestructionDistance); } }
+    public bool hasChunkDestructionDistance { get { return HasComponent(ConfigComponentsLookup.ChunkDestructionDistance); } }
 
     public void AddChunkDestructionDistance(float newValue) {
-        var index = (int)ConfigComponentsLookup.ChunkDestructionDistance;
+        var index = ConfigComponentsLookup.ChunkDestructionDistance;
         var component = CreateComponent<ChunkDestructionDistanceComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceChunkDestructionDistance(float newValue) {
-        var index = (int)ConfigComponentsLookup.ChunkDestructionDistance;
+        var index = ConfigComponentsLookup.ChunkDestructionDistance;
         var component = CreateComponent<ChunkDestructionDistanceComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveChunkDestructionDistance() {
-        RemoveComponent((int)ConfigComponentsLookup.ChunkDestructionDistance);
+        RemoveComponent(ConfigComponentsLookup.ChunkDestructionDistance);
     }
 
     /// <summary>
     /// Death height is the only setting here with a listener component. Replacing it is what lets
     /// registered IDeathHeightListener objects be notified.
     /// </summary>
-    public DeathHeightComponent deathHeight { get { return (DeathHeightComponent)GetComponent((int)ConfigComponentsLookup.DeathHeight); } }
-    public bool hasDeathHeight { get { return HasComponent((int)ConfigComponentsLookup.DeathHeight); } }
+    public DeathHeightComponent deathHeight { get { return (DeathHeightComponent)GetComponent(ConfigComponentsLookup.DeathHeight); } }
+    public bool hasDeathHeight { get { return HasComponent(ConfigComponentsLookup.DeathHeight); } }
 
     public void AddDeathHeight(float newValue) {
-        var index = (int)ConfigComponentsLookup.DeathHeight;
+        var index = ConfigComponentsLookup.DeathHeight;
         var component = CreateComponent<DeathHeightComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
@@ -134,25 +134,25 @@ public sealed class ConfigEntity : Entitas.Entity {
     /// event is what reaches death height listeners.
     /// </summary>
     public void ReplaceDeathHeight(float newValue) {
-        var index = (int)ConfigComponentsLookup.DeathHeight;
+        var index = ConfigComponentsLookup.DeathHeight;
         var component = CreateComponent<DeathHeightComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDeathHeight() {
-        RemoveComponent((int)ConfigComponentsLookup.DeathHeight);
+        RemoveComponent(ConfigComponentsLookup.DeathHeight);
     }
 
-    public DeathHeightListenerComponent deathHeightListener { get { return (DeathHeightListenerComponent)GetComponent((int)ConfigComponentsLookup.DeathHeightListener); } }
-    public bool hasDeathHeightListener { get { return HasComponent((int)ConfigComponentsLookup.DeathHeightListener); } }
+    public DeathHeightListenerComponent deathHeightListener { get { return (DeathHeightListenerComponent)GetComponent(ConfigComponentsLookup.DeathHeightListener); } }
+    public bool hasDeathHeightListener { get { return HasComponent(ConfigComponentsLookup.DeathHeightListener); } }
 
     /// <summary>
     /// Stores the caller's list as given, not a copy. Later edits to that list by the caller affect
     /// the registered listeners.
     /// </summary>
     public void AddDeathHeightListener(System.Collections.Generic.List<IDeathHeightListener> newValue) {
-        var index = (int)ConfigComponentsLookup.DeathHeightListener;
+        var index = ConfigComponentsLookup.DeathHeightListener;
         var component = CreateComponent<DeathHeightListenerComponent>(index);
         // The listener component's field is lowercase value, unlike the Value field used by the
         // other config components.
@@ -165,14 +165,14 @@ public sealed class ConfigEntity : Entitas.Entity {
     /// are in the new list.
     /// </summary>
     public void ReplaceDeathHeightListener(System.Collections.Generic.List<IDeathHeightListener> newValue) {
-        var index = (int)ConfigComponentsLookup.DeathHeightListener;
+        var index = ConfigComponentsLookup.DeathHeightListener;
         var component = CreateComponent<DeathHeightListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDeathHeightListener() {
-        RemoveComponent((int)ConfigComponentsLookup.DeathHeightListener);
+        RemoveComponent(ConfigComponentsLookup.DeathHeightListener);
     }
 
     /// <summary>
@@ -215,336 +215,336 @@ public sealed class ConfigEntity : Entitas.Entity {
         }
     }
 
-    public JumpAccelerationComponent jumpAcceleration { get { return (JumpAccelerationComponent)GetComponent((int)ConfigComponentsLookup.JumpAcceleration); } }
-    public bool hasJumpAcceleration { get { return HasComponent((int)ConfigComponentsLookup.JumpAcceleration); } }
+    public JumpAccelerationComponent jumpAcceleration { get { return (JumpAccelerationComponent)GetComponent(ConfigComponentsLookup.JumpAcceleration); } }
+    public bool hasJumpAcceleration { get { return HasComponent(ConfigComponentsLookup.JumpAcceleration); } }
 
     /// <summary>
     /// Vector2 is a struct, so the component keeps its own copy. Changing the caller's vector
     /// afterwards has no effect.
     /// </summary>
     public void AddJumpAcceleration(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.JumpAcceleration;
+        var index = ConfigComponentsLookup.JumpAcceleration;
         var component = CreateComponent<JumpAccelerationComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceJumpAcceleration(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.JumpAcceleration;
+        var index = ConfigComponentsLookup.JumpAcceleration;
         var component = CreateComponent<JumpAccelerationComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveJumpAcceleration() {
-        RemoveComponent((int)ConfigComponentsLookup.JumpAcceleration);
+        RemoveComponent(ConfigComponentsLookup.JumpAcceleration);
     }
 
-    public JumpEndOnStuckTimeoutComponent jumpEndOnStuckTimeout { get { return (JumpEndOnStuckTimeoutComponent)GetComponent((int)ConfigComponentsLookup.JumpEndOnStuckTimeout); } }
-    public bool hasJumpEndOnStuckTimeout { get { return HasComponent((int)ConfigComponentsLookup.JumpEndOnStuckTimeout); } }
+    public JumpEndOnStuckTimeoutComponent jumpEndOnStuckTimeout { get { return (JumpEndOnStuckTimeoutComponent)GetComponent(ConfigComponentsLookup.JumpEndOnStuckTimeout); } }
+    public bool hasJumpEndOnStuckTimeout { get { return HasComponent(ConfigComponentsLookup.JumpEndOnStuckTimeout); } }
 
     /// <summary>
     /// Like the other float settings, the timeout is stored without range checks. Negative or zero
     /// values pass through unchanged.
     /// </summary>
     public void AddJumpEndOnStuckTimeout(float newValue) {
-        var index = (int)ConfigComponentsLookup.JumpEndOnStuckTimeout;
+        var index = ConfigComponentsLookup.JumpEndOnStuckTimeout;
         var component = CreateComponent<JumpEndOnStuckTimeoutComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceJumpEndOnStuckTimeout(float newValue) {
-        var index = (int)ConfigComponentsLookup.JumpEndOnStuckTimeout;
+        var index = ConfigComponentsLookup.JumpEndOnStuckTimeout;
         var component = CreateComponent<JumpEndOnStuckTimeoutComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveJumpEndOnStuckTimeout() {
-        RemoveComponent((int)ConfigComponentsLookup.JumpEndOnStuckTimeout);
+        RemoveComponent(ConfigComponentsLookup.JumpEndOnStuckTimeout);
     }
 
-    public JumpImpulseComponent jumpImpulse { get { return (JumpImpulseComponent)GetComponent((int)ConfigComponentsLookup.JumpImpulse); } }
-    public bool hasJumpImpulse { get { return HasComponent((int)ConfigComponentsLookup.JumpImpulse); } }
+    public JumpImpulseComponent jumpImpulse { get { return (JumpImpulseComponent)GetComponent(ConfigComponentsLookup.JumpImpulse); } }
+    public bool hasJumpImpulse { get { return HasComponent(ConfigComponentsLookup.JumpImpulse); } }
 
     public void AddJumpImpulse(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.JumpImpulse;
+        var index = ConfigComponentsLookup.JumpImpulse;
         var component = CreateComponent<JumpImpulseComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceJumpImpulse(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.JumpImpulse;
+        var index = ConfigComponentsLookup.JumpImpulse;
         var component = CreateComponent<JumpImpulseComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveJumpImpulse() {
-        RemoveComponent((int)ConfigComponentsLookup.JumpImpulse);
+        RemoveComponent(ConfigComponentsLookup.JumpImpulse);
     }
 
-    public JumpMaxVelocityComponent jumpMaxVelocity { get { return (JumpMaxVelocityComponent)GetComponent((int)ConfigComponentsLookup.JumpMaxVelocity); } }
-    public bool hasJumpMaxVelocity { get { return HasComponent((int)ConfigComponentsLookup.JumpMaxVelocity); } }
+    public JumpMaxVelocityComponent jumpMaxVelocity { get { return (JumpMaxVelocityComponent)GetComponent(ConfigComponentsLookup.JumpMaxVelocity); } }
+    public bool hasJumpMaxVelocity { get { return HasComponent(ConfigComponentsLookup.JumpMaxVelocity); } }
 
     public void AddJumpMaxVelocity(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.JumpMaxVelocity;
+        var index = ConfigComponentsLookup.JumpMaxVelocity;
         var component = CreateComponent<JumpMaxVelocityComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceJumpMaxVelocity(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.JumpMaxVelocity;
+        var index = ConfigComponentsLookup.JumpMaxVelocity;
         var component = CreateComponent<JumpMaxVelocityComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveJumpMaxVelocity() {
-        RemoveComponent((int)ConfigComponentsLookup.JumpMaxVelocity);
+        RemoveComponent(ConfigComponentsLookup.JumpMaxVelocity);
     }
 
-    public MaxJumpCountComponent maxJumpCount { get { return (MaxJumpCountComponent)GetComponent((int)ConfigComponentsLookup.MaxJumpCount); } }
-    public bool hasMaxJumpCount { get { return HasComponent((int)ConfigComponentsLookup.MaxJumpCount); } }
+    public MaxJumpCountComponent maxJumpCount { get { return (MaxJumpCountComponent)GetComponent(ConfigComponentsLookup.MaxJumpCount); } }
+    public bool hasMaxJumpCount { get { return HasComponent(ConfigComponentsLookup.MaxJumpCount); } }
 
     /// <summary>
     /// The int is stored unchecked. Zero or negative counts are accepted as they are.
     /// </summary>
     public void AddMaxJumpCount(int newValue) {
-        var index = (int)ConfigComponentsLookup.MaxJumpCount;
+        var index = ConfigComponentsLookup.MaxJumpCount;
         var component = CreateComponent<MaxJumpCountComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMaxJumpCount(int newValue) {
-        var index = (int)ConfigComponentsLookup.MaxJumpCount;
+        var index = ConfigComponentsLookup.MaxJumpCount;
         var component = CreateComponent<MaxJumpCountComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMaxJumpCount() {
-        RemoveComponent((int)ConfigComponentsLookup.MaxJumpCount);
+        RemoveComponent(ConfigComponentsLookup.MaxJumpCount);
     }
 
-    public MaxJumpTimeComponent maxJumpTime { get { return (MaxJumpTimeComponent)GetComponent((int)ConfigComponentsLookup.MaxJumpTime); } }
-    public bool hasMaxJumpTime { get { return HasComponent((int)ConfigComponentsLookup.MaxJumpTime); } }
+    public MaxJumpTimeComponent maxJumpTime { get { return (MaxJumpTimeComponent)GetComponent(ConfigComponentsLookup.MaxJumpTime); } }
+    public bool hasMaxJumpTime { get { return HasComponent(ConfigComponentsLookup.MaxJumpTime); } }
 
     public void AddMaxJumpTime(float newValue) {
-        var index = (int)ConfigComponentsLookup.MaxJumpTime;
+        var index = ConfigComponentsLookup.MaxJumpTime;
         var component = CreateComponent<MaxJumpTimeComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMaxJumpTime(float newValue) {
-        var index = (int)ConfigComponentsLookup.MaxJumpTime;
+        var index = ConfigComponentsLookup.MaxJumpTime;
         var component = CreateComponent<MaxJumpTimeComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMaxJumpTime() {
-        RemoveComponent((int)ConfigComponentsLookup.MaxJumpTime);
+        RemoveComponent(ConfigComponentsLookup.MaxJumpTime);
     }
 
-    public PlayerRespawnDelayComponent playerRespawnDelay { get { return (PlayerRespawnDelayComponent)GetComponent((int)ConfigComponentsLookup.PlayerRespawnDelay); } }
-    public bool hasPlayerRespawnDelay { get { return HasComponent((int)ConfigComponentsLookup.PlayerRespawnDelay); } }
+    public PlayerRespawnDelayComponent playerRespawnDelay { get { return (PlayerRespawnDelayComponent)GetComponent(ConfigComponentsLookup.PlayerRespawnDelay); } }
+    public bool hasPlayerRespawnDelay { get { return HasComponent(ConfigComponentsLookup.PlayerRespawnDelay); } }
 
     public void AddPlayerRespawnDelay(float newValue) {
-        var index = (int)ConfigComponentsLookup.PlayerRespawnDelay;
+        var index = ConfigComponentsLookup.PlayerRespawnDelay;
         var component = CreateComponent<PlayerRespawnDelayComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerRespawnDelay(float newValue) {
-        var index = (int)ConfigComponentsLookup.PlayerRespawnDelay;
+        var index = ConfigComponentsLookup.PlayerRespawnDelay;
         var component = CreateComponent<PlayerRespawnDelayComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerRespawnDelay() {
-        RemoveComponent((int)ConfigComponentsLookup.PlayerRespawnDelay);
+        RemoveComponent(ConfigComponentsLookup.PlayerRespawnDelay);
     }
 
-    public PlayerSphereRadiusComponent playerSphereRadius { get { return (PlayerSphereRadiusComponent)GetComponent((int)ConfigComponentsLookup.PlayerSphereRadius); } }
-    public bool hasPlayerSphereRadius { get { return HasComponent((int)ConfigComponentsLookup.PlayerSphereRadius); } }
+    public PlayerSphereRadiusComponent playerSphereRadius { get { return (PlayerSphereRadiusComponent)GetComponent(ConfigComponentsLookup.PlayerSphereRadius); } }
+    public bool hasPlayerSphereRadius { get { return HasComponent(ConfigComponentsLookup.PlayerSphereRadius); } }
 
     public void AddPlayerSphereRadius(float newValue) {
-        var index = (int)ConfigComponentsLookup.PlayerSphereRadius;
+        var index = ConfigComponentsLookup.PlayerSphereRadius;
         var component = CreateComponent<PlayerSphereRadiusComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerSphereRadius(float newValue) {
-        var index = (int)ConfigComponentsLookup.PlayerSphereRadius;
+        var index = ConfigComponentsLookup.PlayerSphereRadius;
         var component = CreateComponent<PlayerSphereRadiusComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerSphereRadius() {
-        RemoveComponent((int)ConfigComponentsLookup.PlayerSphereRadius);
+        RemoveComponent(ConfigComponentsLookup.PlayerSphereRadius);
     }
 
-    public StandardAccelerationComponent standardAcceleration { get { return (StandardAccelerationComponent)GetComponent((int)ConfigComponentsLookup.StandardAcceleration); } }
-    public bool hasStandardAcceleration { get { return HasComponent((int)ConfigComponentsLookup.StandardAcceleration); } }
+    public StandardAccelerationComponent standardAcceleration { get { return (StandardAccelerationComponent)GetComponent(ConfigComponentsLookup.StandardAcceleration); } }
+    public bool hasStandardAcceleration { get { return HasComponent(ConfigComponentsLookup.StandardAcceleration); } }
 
     public void AddStandardAcceleration(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.StandardAcceleration;
+        var index = ConfigComponentsLookup.StandardAcceleration;
         var component = CreateComponent<StandardAccelerationComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceStandardAcceleration(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.StandardAcceleration;
+        var index = ConfigComponentsLookup.StandardAcceleration;
         var component = CreateComponent<StandardAccelerationComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveStandardAcceleration() {
-        RemoveComponent((int)ConfigComponentsLookup.StandardAcceleration);
+        RemoveComponent(ConfigComponentsLookup.StandardAcceleration);
     }
 
-    public StandardMaxVelocityComponent standardMaxVelocity { get { return (StandardMaxVelocityComponent)GetComponent((int)ConfigComponentsLookup.StandardMaxVelocity); } }
-    public bool hasStandardMaxVelocity { get { return HasComponent((int)ConfigComponentsLookup.StandardMaxVelocity); } }
+    public StandardMaxVelocityComponent standardMaxVelocity { get { return (StandardMaxVelocityComponent)GetComponent(ConfigComponentsLookup.StandardMaxVelocity); } }
+    public bool hasStandardMaxVelocity { get { return HasComponent(ConfigComponentsLookup.StandardMaxVelocity); } }
 
     public void AddStandardMaxVelocity(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.StandardMaxVelocity;
+        var index = ConfigComponentsLookup.StandardMaxVelocity;
         var component = CreateComponent<StandardMaxVelocityComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceStandardMaxVelocity(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.StandardMaxVelocity;
+        var index = ConfigComponentsLookup.StandardMaxVelocity;
         var component = CreateComponent<StandardMaxVelocityComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveStandardMaxVelocity() {
-        RemoveComponent((int)ConfigComponentsLookup.StandardMaxVelocity);
+        RemoveComponent(ConfigComponentsLookup.StandardMaxVelocity);
     }
 
-    public StartPlayerPositionComponent startPlayerPosition { get { return (StartPlayerPositionComponent)GetComponent((int)ConfigComponentsLookup.StartPlayerPosition); } }
-    public bool hasStartPlayerPosition { get { return HasComponent((int)ConfigComponentsLookup.StartPlayerPosition); } }
+    public StartPlayerPositionComponent startPlayerPosition { get { return (StartPlayerPositionComponent)GetComponent(ConfigComponentsLookup.StartPlayerPosition); } }
+    public bool hasStartPlayerPosition { get { return HasComponent(ConfigComponentsLookup.StartPlayerPosition); } }
 
     public void AddStartPlayerPosition(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.StartPlayerPosition;
+        var index = ConfigComponentsLookup.StartPlayerPosition;
         var component = CreateComponent<StartPlayerPositionComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceStartPlayerPosition(UnityEngine.Vector2 newValue) {
-        var index = (int)ConfigComponentsLookup.StartPlayerPosition;
+        var index = ConfigComponentsLookup.StartPlayerPosition;
         var component = CreateComponent<StartPlayerPositionComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveStartPlayerPosition() {
-        RemoveComponent((int)ConfigComponentsLookup.StartPlayerPosition);
+        RemoveComponent(ConfigComponentsLookup.StartPlayerPosition);
     }
 
-    public TypeColorTableComponent typeColorTable { get { return (TypeColorTableComponent)GetComponent((int)ConfigComponentsLookup.TypeColorTable); } }
-    public bool hasTypeColorTable { get { return HasComponent((int)ConfigComponentsLookup.TypeColorTable); } }
+    public TypeColorTableComponent typeColorTable { get { return (TypeColorTableComponent)GetComponent(ConfigComponentsLookup.TypeColorTable); } }
+    public bool hasTypeColorTable { get { return HasComponent(ConfigComponentsLookup.TypeColorTable); } }
 
     /// <summary>
     /// The colour list is stored by reference. Its count is independent of TypeCount, because
     /// nothing here keeps the two in step.
     /// </summary>
     public void AddTypeColorTable(System.Collections.Generic.List<UnityEngine.Color> newValue) {
-        var index = (int)ConfigComponentsLookup.TypeColorTable;
+        var index = ConfigComponentsLookup.TypeColorTable;
         var component = CreateComponent<TypeColorTableComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTypeColorTable(System.Collections.Generic.List<UnityEngine.Color> newValue) {
-        var index = (int)ConfigComponentsLookup.TypeColorTable;
+        var index = ConfigComponentsLookup.TypeColorTable;
         var component = CreateComponent<TypeColorTableComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTypeColorTable() {
-        RemoveComponent((int)ConfigComponentsLookup.TypeColorTable);
+        RemoveComponent(ConfigComponentsLookup.TypeColorTable);
     }
 
-    public TypeCountComponent typeCount { get { return (TypeCountComponent)GetComponent((int)ConfigComponentsLookup.TypeCount); } }
-    public bool hasTypeCount { get { return HasComponent((int)ConfigComponentsLookup.TypeCount); } }
+    public TypeCountComponent typeCount { get { return (TypeCountComponent)GetComponent(ConfigComponentsLookup.TypeCount); } }
+    public bool hasTypeCount { get { return HasComponent(ConfigComponentsLookup.TypeCount); } }
 
     /// <summary>
     /// The type count is stored unchecked and is not compared against the colour table length.
     /// </summary>
     public void AddTypeCount(int newValue) {
-        var index = (int)ConfigComponentsLookup.TypeCount;
+        var index = ConfigComponentsLookup.TypeCount;
         var component = CreateComponent<TypeCountComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTypeCount(int newValue) {
-        var index = (int)ConfigComponentsLookup.TypeCount;
+        var index = ConfigComponentsLookup.TypeCount;
         var component = CreateComponent<TypeCountComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTypeCount() {
-        RemoveComponent((int)ConfigComponentsLookup.TypeCount);
+        RemoveComponent(ConfigComponentsLookup.TypeCount);
     }
 
-    public VelocityDecreaseSpeedComponent velocityDecreaseSpeed { get { return (VelocityDecreaseSpeedComponent)GetComponent((int)ConfigComponentsLookup.VelocityDecreaseSpeed); } }
-    public bool hasVelocityDecreaseSpeed { get { return HasComponent((int)ConfigComponentsLookup.VelocityDecreaseSpeed); } }
+    public VelocityDecreaseSpeedComponent velocityDecreaseSpeed { get { return (VelocityDecreaseSpeedComponent)GetComponent(ConfigComponentsLookup.VelocityDecreaseSpeed); } }
+    public bool hasVelocityDecreaseSpeed { get { return HasComponent(ConfigComponentsLookup.VelocityDecreaseSpeed); } }
 
     public void AddVelocityDecreaseSpeed(float newValue) {
-        var index = (int)ConfigComponentsLookup.VelocityDecreaseSpeed;
+        var index = ConfigComponentsLookup.VelocityDecreaseSpeed;
         var component = CreateComponent<VelocityDecreaseSpeedComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceVelocityDecreaseSpeed(float newValue) {
-        var index = (int)ConfigComponentsLookup.VelocityDecreaseSpeed;
+        var index = ConfigComponentsLookup.VelocityDecreaseSpeed;
         var component = CreateComponent<VelocityDecreaseSpeedComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveVelocityDecreaseSpeed() {
-        RemoveComponent((int)ConfigComponentsLookup.VelocityDecreaseSpeed);
+        RemoveComponent(ConfigComponentsLookup.VelocityDecreaseSpeed);
     }
 
-    public VelocityIncreaseSpeedComponent velocityIncreaseSpeed { get { return (VelocityIncreaseSpeedComponent)GetComponent((int)ConfigComponentsLookup.VelocityIncreaseSpeed); } }
-    public bool hasVelocityIncreaseSpeed { get { return HasComponent((int)ConfigComponentsLookup.VelocityIncreaseSpeed); } }
+    public VelocityIncreaseSpeedComponent velocityIncreaseSpeed { get { return (VelocityIncreaseSpeedComponent)GetComponent(ConfigComponentsLookup.VelocityIncreaseSpeed); } }
+    public bool hasVelocityIncreaseSpeed { get { return HasComponent(ConfigComponentsLookup.VelocityIncreaseSpeed); } }
 
     public void AddVelocityIncreaseSpeed(float newValue) {
-        var index = (int)ConfigComponentsLookup.VelocityIncreaseSpeed;
+        var index = ConfigComponentsLookup.VelocityIncreaseSpeed;
         var component = CreateComponent<VelocityIncreaseSpeedComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceVelocityIncreaseSpeed(float newValue) {
-        var index = (int)ConfigComponentsLookup.VelocityIncreaseSpeed;
+        var index = ConfigComponentsLookup.VelocityIncreaseSpeed;
         var component = CreateComponent<VelocityIncreaseSpeedComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveVelocityIncreaseSpeed() {
-        RemoveComponent((int)ConfigComponentsLookup.VelocityIncreaseSpeed);
+        RemoveComponent(ConfigComponentsLookup.VelocityIncreaseSpeed);
     }
 }

@@ -1,66 +1,66 @@
 public sealed class GameEntity : Entitas.Entity {
 
-    public ChildOfComponent childOf { get { return (ChildOfComponent)GetComponent((int)GameComponentsLookup.ChildOf); } }
-    public bool hasChildOf { get { return HasComponent((int)GameComponentsLookup.ChildOf); } }
+    public ChildOfComponent childOf { get { return (ChildOfComponent)GetComponent(GameComponentsLookup.ChildOf); } }
+    public bool hasChildOf { get { return HasComponent(GameComponentsLookup.ChildOf); } }
 
     public void AddChildOf(int newValue) {
-        var index = (int)GameComponentsLookup.ChildOf;
+        var index = GameComponentsLookup.ChildOf;
         var component = CreateComponent<ChildOfComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceChildOf(int newValue) {
-        var index = (int)GameComponentsLookup.ChildOf;
+        var index = GameComponentsLookup.ChildOf;
         var component = CreateComponent<ChildOfComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveChildOf() {
-        RemoveComponent((int)GameComponentsLookup.ChildOf);
+        RemoveComponent(GameComponentsLookup.ChildOf);
     }
 
-    public ColorComponent color { get { return (ColorComponent)GetComponent((int)GameComponentsLookup.Color); } }
-    public bool hasColor { get { return HasComponent((int)GameComponentsLookup.Color); } }
+    public ColorComponent color { get { return (ColorComponent)GetComponent(GameComponentsLookup.Color); } }
+    public bool hasColor { get { return HasComponent(GameComponentsLookup.Color); } }
 
     public void AddColor(UnityEngine.Color newValue) {
-        var index = (int)GameComponentsLookup.Color;
+        var index = GameComponentsLookup.Color;
         var component = CreateComponent<ColorComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceColor(UnityEngine.Color newValue) {
-        var index = (int)GameComponentsLookup.Color;
+        var index = GameComponentsLookup.Color;
         var component = CreateComponent<ColorComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveColor() {
-        RemoveComponent((int)GameComponentsLookup.Color);
+        RemoveComponent(GameComponentsLookup.Color);
     }
 
-    public ColorListenerComponent colorListener { get { return (ColorListenerComponent)GetComponent((int)GameComponentsLookup.ColorListener); } }
-    public bool hasColorListener { get { return HasComponent((int)GameComponentsLookup.ColorListener); } }
+    public ColorListenerComponent colorListener { get { return (ColorListenerComponent)GetComponent(GameComponentsLookup.ColorListener); } }
+    public bool hasColorListener { get { return HasComponent(GameComponentsLookup.ColorListener); } }
 
     public void AddColorListener(System.Collections.Generic.List<IColorListener> newValue) {
-        var index = (int)GameComponentsLookup.ColorListener;
+        var index = GameComponentsLookup.ColorListener;
         var component = CreateComponent<ColorListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceColorListener(System.Collections.Generic.List<IColorListener> newValue) {
-        var index = (int)GameComponentsLookup.ColorListener;
+        var index = GameComponentsLookup.ColorListener;
         var component = CreateComponent<ColorListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveColorListener() {
-        RemoveComponent((int)GameComponentsLookup.ColorListener);
+        RemoveComponent(GameComponentsLookup.ColorListener);
     }
 
     public void AddColorListener(IColorListener value) {
@@ -84,10 +84,10 @@ public sealed class GameEntity : Entitas.Entity {
     static readonly DeadComponent deadComponent = new DeadComponent();
 
     public bool isDead {
-        get { return HasComponent((int)GameComponentsLookup.Dead); }
+        get { return HasComponent(GameComponentsLookup.Dead); }
         set {
             if (value != isDead) {
-                var index = (int)GameComponentsLookup.Dead;
+                var index = GameComponentsLookup.Dead;
                 if (value) {
                     AddComponent(index, deadComponent);
                 } else {
@@ -97,25 +97,25 @@ public sealed class GameEntity : Entitas.Entity {
         }
     }
 
-    public DeadListenerComponent deadListener { get { return (DeadListenerComponent)GetComponent((int)GameComponentsLookup.DeadListener); } }
-    public bool hasDeadListener { get { return HasComponent((int)GameComponentsLookup.DeadListener); } }
+    public DeadListenerComponent deadListener { get { return (DeadListenerComponent)GetComponent(GameComponentsLookup.DeadListener); } }
+    public bool hasDeadListener { get { return HasComponent(GameComponentsLookup.DeadListener); } }
 
     public void AddDeadListener(System.Collections.Generic.List<IDeadListener> newValue) {
-        var index = (int)GameComponentsLookup.DeadListener;
+        var index = GameComponentsLookup.DeadListener;
         var component = CreateComponent<DeadListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDeadListener(System.Collections.Generic.List<IDeadListener> newValue) {
-        var index = (int)GameComponentsLookup.DeadListener;
+        var index = GameComponentsLookup.DeadListener;
         var component = CreateComponent<DeadListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDeadListener() {
-        RemoveComponent((int)GameComponentsLookup.DeadListener);
+        RemoveComponent(GameComponentsLookup.DeadListener);
     }
 
     public void AddDeadListener(IDeadListener value) {
@@ -136,25 +136,25 @@ public sealed class GameEntity : Entitas.Entity {
         }
     }
 
-    public DeadRemovedListenerComponent deadRemovedListener { get { return (DeadRemovedListenerComponent)GetComponent((int)GameComponentsLookup.DeadRemovedListener); } }
-    public bool hasDeadRemovedListener { get { return HasComponent((int)GameComponentsLookup.DeadRemovedListener); } }
+    public DeadRemovedListenerComponent deadRemovedListener { get { return (DeadRemovedListenerComponent)GetComponent(GameComponentsLookup.DeadRemovedListener); } }
+    public bool hasDeadRemovedListener { get { return HasComponent(GameComponentsLookup.DeadRemovedListener); } }
 
     public void AddDeadRemovedListener(System.Collections.Generic.List<IDeadRemovedListener> newValue) {
-        var index = (int)GameComponentsLookup.DeadRemovedListener;
+        var index = GameComponentsLookup.DeadRemovedListener;
         var component = CreateComponent<DeadRemovedListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDeadRemovedListener(System.Collections.Generic.List<IDeadRemovedListener> newValue) {
-        var index = (int)GameComponentsLookup.DeadRemovedListener;
+        var index = GameComponentsLookup.DeadRemovedListener;
         var component = CreateComponent<DeadRemovedListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDeadRemovedListener() {
-        RemoveComponent((int)GameComponentsLookup.DeadRemovedListener);
+        RemoveComponent(GameComponentsLookup.DeadRemovedListener);
     }
 
     public void AddDeadRemovedListener(IDeadRemovedListener value) {
@@ -178,10 +178,10 @@ public sealed class GameEntity : Entitas.Entity {
     static readonly DestroyedComponent destroyedComponent = new DestroyedComponent();
 
     public bool isDestroyed {
-        get { return HasComponent((int)GameComponentsLookup.Destroyed); }
+        get { return HasComponent(GameComponentsLookup.Destroyed); }
         set {
             if (value != isDestroyed) {
-                var index = (int)GameComponentsLookup.Destroyed;
+                var index = GameComponentsLookup.Destroyed;
                 if (value) {
                     AddComponent(index, destroyedComponent);
                 } else {
@@ -191,25 +191,25 @@ public sealed class GameEntity : Entitas.Entity {
         }
     }
 
-    public DestroyedListenerComponent destroyedListener { get { return (DestroyedListenerComponent)GetComponent((int)GameComponentsLookup.DestroyedListener); } }
-    public bool hasDestroyedListener { get { return HasComponent((int)GameComponentsLookup.DestroyedListener); } }
+    public DestroyedListenerComponent destroyedListener { get { return (DestroyedListenerComponent)GetComponent(GameComponentsLookup.DestroyedListener); } }
+    public bool hasDestroyedListener { get { return HasComponent(GameComponentsLookup.DestroyedListener); } }
 
     public void AddDestroyedListener(System.Collections.Generic.List<IDestroyedListener> newValue) {
-        var index = (int)GameComponentsLookup.DestroyedListener;
+        var index = GameComponentsLookup.DestroyedListener;
         var component = CreateComponent<DestroyedListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDestroyedListener(System.Collections.Generic.List<IDestroyedListener> newValue) {
-        var index = (int)GameComponentsLookup.DestroyedListener;
+        var index = GameComponentsLookup.DestroyedListener;
         var component = CreateComponent<DestroyedListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDestroyedListener() {
-        RemoveComponent((int)GameComponentsLookup.DestroyedListener);
+        RemoveComponent(GameComponentsLookup.DestroyedListener);
     }
 
     public void AddDestroyedListener(IDestroyedListener value) {
@@ -230,67 +230,67 @@ public sealed class GameEntity : Entitas.Entity {
         }
     }
 
-    public IdComponent id { get { return (IdComponent)GetComponent((int)GameComponentsLookup.Id); } }
-    public bool hasId { get { return HasComponent((int)GameComponentsLookup.Id); } }
+    public IdComponent id { get { return (IdComponent)GetComponent(GameComponentsLookup.Id); } }
+    public bool hasId { get { return HasComponent(GameComponentsLookup.Id); } }
 
     public void AddId(int newValue) {
-        var index = (int)GameComponentsLookup.Id;
+        var index = GameComponentsLookup.Id;
         var component = CreateComponent<IdComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceId(int newValue) {
-        var index = (int)GameComponentsLookup.Id;
+        var index = GameComponentsLookup.Id;
         var component = CreateComponent<IdComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveId() {
-        RemoveComponent((int)GameComponentsLookup.Id);
+        RemoveComponent(GameComponentsLookup.Id);
     }
 
-    public PlatformTypeComponent platformType { get { return (PlatformTypeComponent)GetComponent((int)GameComponentsLookup.PlatformType); } }
-    public bool hasPlatformType { get { return HasComponent((int)GameComponentsLookup.PlatformType); } }
+    public PlatformTypeComponent platformType { get { return (PlatformTypeComponent)GetComponent(GameComponentsLookup.PlatformType); } }
+    public bool hasPlatformType { get { return HasComponent(GameComponentsLookup.PlatformType); } }
 
     public void AddPlatformType(int newValue) {
-        var index = (int)GameComponentsLookup.PlatformType;
+        var index = GameComponentsLookup.PlatformType;
         var component = CreateComponent<PlatformTypeComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlatformType(int newValue) {
-        var index = (int)GameComponentsLookup.PlatformType;
+        var index = GameComponentsLookup.PlatformType;
         var component = CreateComponent<PlatformTypeComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlatformType() {
-        RemoveComponent((int)GameComponentsLookup.PlatformType);
+        RemoveComponent(GameComponentsLookup.PlatformType);
     }
 
-    public PlatformTypeListenerComponent platformTypeListener { get { return (PlatformTypeListenerComponent)GetComponent((int)GameComponentsLookup.PlatformTypeListener); } }
-    public bool hasPlatformTypeListener { get { return HasComponent((int)GameComponentsLookup.PlatformTypeListener); } }
+    public PlatformTypeListenerComponent platformTypeListener { get { return (PlatformTypeListenerComponent)GetComponent(GameComponentsLookup.PlatformTypeListener); } }
+    public bool hasPlatformTypeListener { get { return HasComponent(GameComponentsLookup.PlatformTypeListener); } }
 
     public void AddPlatformTypeListener(System.Collections.Generic.List<IPlatformTypeListener> newValue) {
-        var index = (int)GameComponentsLookup.PlatformTypeListener;
+        var index = GameComponentsLookup.PlatformTypeListener;
         var component = CreateComponent<PlatformTypeListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlatformTypeListener(System.Collections.Generic.List<IPlatformTypeListener> newValue) {
-        var index = (int)GameComponentsLookup.PlatformTypeListener;
+        var index = GameComponentsLookup.PlatformTypeListener;
         var component = CreateComponent<PlatformTypeListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlatformTypeListener() {
-        RemoveComponent((int)GameComponentsLookup.PlatformTypeListener);
+        RemoveComponent(GameComponentsLookup.PlatformTypeListener);
     }
 
     public void AddPlatformTypeListener(IPlatformTypeListener value) {
@@ -314,10 +314,10 @@ public sealed class GameEntity : Entitas.Entity {
     static readonly PlayerComponent playerComponent = new PlayerComponent();
 
     public bool isPlayer {
-        get { return HasComponent((int)GameComponentsLookup.Player); }
+        get { return HasComponent(GameComponentsLookup.Player); }
         set {
             if (value != isPlayer) {
-                var index = (int)GameComponentsLookup.Player;
+                var index = GameComponentsLookup.Player;
                 if (value) {
                     AddComponent(index, playerComponent);
                 } else {
@@ -327,25 +327,25 @@ public sealed class GameEntity : Entitas.Entity {
         }
     }
 
-    public PlayerListenerComponent playerListener { get { return (PlayerListenerComponent)GetComponent((int)GameComponentsLookup.PlayerListener); } }
-    public bool hasPlayerListener { get { return HasComponent((int)GameComponentsLookup.PlayerListener); } }
+    public PlayerListenerComponent playerListener { get { return (PlayerListenerComponent)GetComponent(GameComponentsLookup.PlayerListener); } }
+    public bool hasPlayerListener { get { return HasComponent(GameComponentsLookup.PlayerListener); } }
 
     public void AddPlayerListener(System.Collections.Generic.List<IPlayerListener> newValue) {
-        var index = (int)GameComponentsLookup.PlayerListener;
+        var index = GameComponentsLookup.PlayerListener;
         var component = CreateComponent<PlayerListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerListener(System.Collections.Generic.List<IPlayerListener> newValue) {
-        var index = (int)GameComponentsLookup.PlayerListener;
+        var index = GameComponentsLookup.PlayerListener;
         var component = CreateComponent<PlayerListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerListener() {
-        RemoveComponent((int)GameComponentsLookup.PlayerListener);
+        RemoveComponent(GameComponentsLookup.PlayerListener);
     }
 
     public void AddPlayerListener(IPlayerListener value) {
@@ -366,46 +366,46 @@ public sealed class GameEntity : Entitas.Entity {
         }
     }
 
-    public PositionComponent position { get { return (PositionComponent)GetComponent((int)GameComponentsLookup.Position); } }
-    public bool hasPosition { get { return HasComponent((int)GameComponentsLookup.Position); } }
+    public PositionComponent position { get { return (PositionComponent)GetComponent(GameComponentsLookup.Position); } }
+    public bool hasPosition { get { return HasComponent(GameComponentsLookup.Position); } }
 
     public void AddPosition(UnityEngine.Vector2 newValue) {
-        var index = (int)GameComponentsLookup.Position;
+        var index = GameComponentsLookup.Position;
         var component = CreateComponent<PositionComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePosition(UnityEngine.Vector2 newValue) {
-        var index = (int)GameComponentsLookup.Position;
+        var index = GameComponentsLookup.Position;
         var component = CreateComponent<PositionComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePosition() {
-        RemoveComponent((int)GameComponentsLookup.Position);
+        RemoveComponent(GameComponentsLookup.Position);
     }
 
-    public PositionListenerComponent positionListener { get { return (PositionListenerComponent)GetComponent((int)GameComponentsLookup.PositionListener); } }
-    public bool hasPositionListener { get { return HasComponent((int)GameComponentsLookup.PositionListener); } }
+    public PositionListenerComponent positionListener { get { return (PositionListenerComponent)GetComponent(GameComponentsLookup.PositionListener); } }
+    public bool hasPositionListener { get { return HasComponent(GameComponentsLookup.PositionListener); } }
 
     public void AddPositionListener(System.Collections.Generic.List<IPositionListener> newValue) {
-        var index = (int)GameComponentsLookup.PositionListener;
+        var index = GameComponentsLookup.PositionListener;
         var component = CreateComponent<PositionListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePositionListener(System.Collections.Generic.List<IPositionListener> newValue) {
-        var index = (int)GameComponentsLookup.PositionListener;
+        var index = GameComponentsLookup.PositionListener;
         var component = CreateComponent<PositionListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePositionListener() {
-        RemoveComponent((int)GameComponentsLookup.PositionListener);
+        RemoveComponent(GameComponentsLookup.PositionListener);
     }
 
     public void AddPositionListener(IPositionListener value) {

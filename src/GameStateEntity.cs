@@ -3,10 +3,10 @@ public sealed class GameStateEntity : Entitas.Entity {
     static readonly ApplyJumpComponent applyJumpComponent = new ApplyJumpComponent();
 
     public bool isApplyJump {
-        get { return HasComponent((int)GameStateComponentsLookup.ApplyJump); }
+        get { return HasComponent(GameStateComponentsLookup.ApplyJump); }
         set {
             if (value != isApplyJump) {
-                var index = (int)GameStateComponentsLookup.ApplyJump;
+                var index = GameStateComponentsLookup.ApplyJump;
                 if (value) {
                     AddComponent(index, applyJumpComponent);
                 } else {
@@ -16,25 +16,25 @@ public sealed class GameStateEntity : Entitas.Entity {
         }
     }
 
-    public ApplyJumpListenerComponent applyJumpListener { get { return (ApplyJumpListenerComponent)GetComponent((int)GameStateComponentsLookup.ApplyJumpListener); } }
-    public bool hasApplyJumpListener { get { return HasComponent((int)GameStateComponentsLookup.ApplyJumpListener); } }
+    public ApplyJumpListenerComponent applyJumpListener { get { return (ApplyJumpListenerComponent)GetComponent(GameStateComponentsLookup.ApplyJumpListener); } }
+    public bool hasApplyJumpListener { get { return HasComponent(GameStateComponentsLookup.ApplyJumpListener); } }
 
     public void AddApplyJumpListener(System.Collections.Generic.List<IApplyJumpListener> newValue) {
-        var index = (int)GameStateComponentsLookup.ApplyJumpListener;
+        var index = GameStateComponentsLookup.ApplyJumpListener;
         var component = CreateComponent<ApplyJumpListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceApplyJumpListener(System.Collections.Generic.List<IApplyJumpListener> newValue) {
-        var index = (int)GameStateComponentsLookup.ApplyJumpListener;
+        var index = GameStateComponentsLookup.ApplyJumpListener;
         var component = CreateComponent<ApplyJumpListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveApplyJumpListener() {
-        RemoveComponent((int)GameStateComponentsLookup.ApplyJumpListener);
+        RemoveComponent(GameStateComponentsLookup.ApplyJumpListener);
     }
 
     public void AddApplyJumpListener(IApplyJumpListener value) {
@@ -55,25 +55,25 @@ public sealed class GameStateEntity : Entitas.Entity {
         }
     }
 
-    public ApplyJumpRemovedListenerComponent applyJumpRemovedListener { get { return (ApplyJumpRemovedListenerComponent)GetComponent((int)GameStateComponentsLookup.ApplyJumpRemovedListener); } }
-    public bool hasApplyJumpRemovedListener { get { return HasComponent((int)GameStateComponentsLookup.ApplyJumpRemovedListener); } }
+    public ApplyJumpRemovedListenerComponent applyJumpRemovedListener { get { return (ApplyJumpRemovedListenerComponent)GetComponent(GameStateComponentsLookup.ApplyJumpRemovedListener); } }
+    public bool hasApplyJumpRemovedListener { get { return HasComponent(GameStateComponentsLookup.ApplyJumpRemovedListener); } }
 
     public void AddApplyJumpRemovedListener(System.Collections.Generic.List<IApplyJumpRemovedListener> newValue) {
-        var index = (int)GameStateComponentsLookup.ApplyJumpRemovedListener;
+        var index = GameStateComponentsLookup.ApplyJumpRemovedListener;
         var component = CreateComponent<ApplyJumpRemovedListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceApplyJumpRemovedListener(System.Collections.Generic.List<IApplyJumpRemovedListener> newValue) {
-        var index = (int)GameStateComponentsLookup.ApplyJumpRemovedListener;
+        var index = GameStateComponentsLookup.ApplyJumpRemovedListener;
         var component = CreateComponent<ApplyJumpRemovedListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveApplyJumpRemovedListener() {
-        RemoveComponent((int)GameStateComponentsLookup.ApplyJumpRemovedListener);
+        RemoveComponent(GameStateComponentsLookup.ApplyJumpRemovedListener);
     }
 
     public void AddApplyJumpRemovedListener(IApplyJumpRemovedListener value) {
@@ -97,10 +97,10 @@ public sealed class GameStateEntity : Entitas.Entity {
     static readonly LandedComponent landedComponent = new LandedComponent();
 
     public bool isLanded {
-        get { return HasComponent((int)GameStateComponentsLookup.Landed); }
+        get { return HasComponent(GameStateComponentsLookup.Landed); }
         set {
             if (value != isLanded) {
-                var index = (int)GameStateComponentsLookup.Landed;
+                var index = GameStateComponentsLookup.Landed;
                 if (value) {
                     AddComponent(index, landedComponent);
                 } else {
@@ -110,25 +110,25 @@ public sealed class GameStateEntity : Entitas.Entity {
         }
     }
 
-    public LandedListenerComponent landedListener { get { return (LandedListenerComponent)GetComponent((int)GameStateComponentsLookup.LandedListener); } }
-    public bool hasLandedListener { get { return HasComponent((int)GameStateComponentsLookup.LandedListener); } }
+    public LandedListenerComponent landedListener { get { return (LandedListenerComponent)GetComponent(GameStateComponentsLookup.LandedListener); } }
+    public bool hasLandedListener { get { return HasComponent(GameStateComponentsLookup.LandedListener); } }
 
     public void AddLandedListener(System.Collections.Generic.List<ILandedListener> newValue) {
-        var index = (int)GameStateComponentsLookup.LandedListener;
+        var index = GameStateComponentsLookup.LandedListener;
         var component = CreateComponent<LandedListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceLandedListener(System.Collections.Generic.List<ILandedListener> newValue) {
-        var index = (int)GameStateComponentsLookup.LandedListener;
+        var index = GameStateComponentsLookup.LandedListener;
         var component = CreateComponent<LandedListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveLandedListener() {
-        RemoveComponent((int)GameStateComponentsLookup.LandedListener);
+        RemoveComponent(GameStateComponentsLookup.LandedListener);
     }
 
     public void AddLandedListener(ILandedListener value) {
@@ -149,46 +149,46 @@ public sealed class GameStateEntity : Entitas.Entity {
         }
     }
 
-    public PlayerTypeComponent playerType { get { return (PlayerTypeComponent)GetComponent((int)GameStateComponentsLookup.PlayerType); } }
-    public bool hasPlayerType { get { return HasComponent((int)GameStateComponentsLookup.PlayerType); } }
+    public PlayerTypeComponent playerType { get { return (PlayerTypeComponent)GetComponent(GameStateComponentsLookup.PlayerType); } }
+    public bool hasPlayerType { get { return HasComponent(GameStateComponentsLookup.PlayerType); } }
 
     public void AddPlayerType(int newValue) {
-        var index = (int)GameStateComponentsLookup.PlayerType;
+        var index = GameStateComponentsLookup.PlayerType;
         var component = CreateComponent<PlayerTypeComponent>(index);
         component.Value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerType(int newValue) {
-        var index = (int)GameStateComponentsLookup.PlayerType;
+        var index = GameStateComponentsLookup.PlayerType;
         var component = CreateComponent<PlayerTypeComponent>(index);
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerType() {
-        RemoveComponent((int)GameStateComponentsLookup.PlayerType);
+        RemoveComponent(GameStateComponentsLookup.PlayerType);
     }
 
-    public PlayerTypeListenerComponent playerTypeListener { get { return (PlayerTypeListenerComponent)GetComponent((int)GameStateComponentsLookup.PlayerTypeListener); } }
-    public bool hasPlayerTypeListener { get { return HasComponent((int)GameStateComponentsLookup.PlayerTypeListener); } }
+    public PlayerTypeListenerComponent playerTypeListener { get { return (PlayerTypeListenerComponent)GetComponent(GameStateComponentsLookup.PlayerTypeListener); } }
+    public bool hasPlayerTypeListener { get { return HasComponent(GameStateComponentsLookup.PlayerTypeListener); } }
 
     public void AddPlayerTypeListener(System.Collections.Generic.List<IPlayerTypeListener> newValue) {
-        var index = (int)GameStateComponentsLookup.PlayerTypeListener;
+        var index = GameStateComponentsLookup.PlayerTypeListener;
         var component = CreateComponent<PlayerTypeListenerComponent>(index);
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplacePlayerTypeListener(System.Collections.Generic.List<IPlayerTypeListener> newValue) {
-        var index = (int)GameStateComponentsLookup.PlayerTypeListener;
+        var index = GameStateComponentsLookup.PlayerTypeListener;
         var component = CreateComponent<PlayerTypeListenerComponent>(index);
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemovePlayerTypeListener() {
-        RemoveComponent((int)GameStateComponentsLookup.PlayerTypeListener);
+        RemoveComponent(GameStateComponentsLookup.PlayerTypeListener);
     }
 
     public void AddPlayerTypeListener(IPlayerTypeListener value) {
