@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
-using System.Threading;
 
 /// <summary>
 /// Merges the mesh of every child into one mesh on target and packs their textures into a single
@@ -34,11 +33,6 @@ public class combinmesh : MonoBehaviour
         // The atlas starts at 2048x2048, but PackTextures resizes it to fit the packed textures,
         // up to size.
         altas = new Texture2D(2048, 2048);
-
-        Thread thread = new Thread(() =>
-        {
-
-        });
 
         if (!target) target = new GameObject();
         if (!target.GetComponent<MeshFilter>()) target.AddComponent<MeshFilter>();
@@ -78,15 +72,13 @@ public class combinmesh : MonoBehaviour
         if (!target.GetComponent<MeshFilter>()) target.AddComponent<MeshFilter>();
         if (!target.GetComponent<MeshRenderer>()) target.AddComponent<MeshRenderer>();
         Renderer rend = target.GetComponent<Renderer>();
-        MeshRenderer[] rends = new MeshRenderer[gos.Count];
         Material mat = new Material(shader);
-        mat.mainTexture = (Texture2D)pt.altas;
+        mat.mainTexture = pt.altas;
         rend.material = mat;
 
-        Mesh meshes = new Mesh();
+        Mesh combinedMesh = new Mesh();
         for (int i = 0; i < gos.Count; i++)
         {
-            rends[i] = gos[i].GetComponent<MeshRenderer>();
             meshFilters[i] = gos[i].GetComponent<MeshFilter>();
 
             combine[i].mesh = meshFilters[i].sharedMesh;
@@ -94,10 +86,10 @@ public class combinmesh : MonoBehaviour
             combine[i].transform = target.transform.worldToLocalMatrix * meshFilters[i].transform.localToWorldMatrix;//当前物体进行了position缩放转向等操作，transform做相应的转变
         }
 
-       target.GetComponent<MeshFilter>().mesh = meshes;
+       target.GetComponent<MeshFilter>().mesh = combinedMesh;
         target.GetComponent<MeshFilter>().mesh.CombineMeshes(combine);
         // pt.combineduv needs exactly one entry per vertex of the combined mesh.
-        meshes.uv = pt.combineduv.ToArray();
+        combinedMesh.uv = pt.combineduv.ToArray();
 
         meshcount = target.GetComponent<MeshFilter>().mesh.subMeshCount;
     }
@@ -106,8 +98,8 @@ public class combinmesh : MonoBehaviour
         //初始化
         CombineInstance[] combine = new CombineInstance[this.gos.Count];
         //取得uv的集合
-        List<Vector2> uv1 = new List<Vector2>();
-        Mesh meshes = new Mesh();
+        List<Vector2> combineduv2 = new List<Vector2>();
+        Mesh combinedMesh = new Mesh();
        
         int i = 0;
 
@@ -117,13 +109,13 @@ public class combinmesh : MonoBehaviour
         for (int j=0;j< this.gos.Count; j++)
         {
             
-            MeshRenderer targetMeshRenderer = this.gos[j].GetComponent<MeshRenderer>();
-            MeshFilter targetMeshFilter = this.gos[j].GetComponent<MeshFilter>();
+            MeshRenderer childRenderer = this.gos[j].GetComponent<MeshRenderer>();
+            MeshFilter childFilter = this.gos[j].GetComponent<MeshFilter>();
             // Children with no renderer or filter are dropped, which keeps gos[k], texs[k] and
             // rc[k] pointing at the same object.
-            if (targetMeshRenderer != null && targetMeshFilter!= null)
+            if (childRenderer != null && childFilter!= null)
             {
-                Texture2D tex = (Texture2D)targetMeshRenderer.material.mainTexture;
+                Texture2D tex = (Texture2D)childRenderer.material.mainTexture;
                 this.texs.Add(tex);
             }
             else
@@ -139,17 +131,15 @@ public class combinmesh : MonoBehaviour
         // readable.
         rc = altas.PackTextures(texs.ToArray(), padding, size);
 
-        int c = this.gos.Count;
-        float oo = Time.realtimeSinceStartup;
+        float startTime = Time.realtimeSinceStartup;
         for (; i < this.gos.Count; i++)
         {
-            MeshRenderer targetMeshRenderer = this.gos[i].GetComponent<MeshRenderer>();
-            MeshFilter targetMeshFilter = this.gos[i].GetComponent<MeshFilter>();
-            Texture2D tex = (Texture2D)targetMeshRenderer.material.mainTexture;
-             Mesh mesh = targetMeshFilter.sharedMesh;
+            MeshRenderer childRenderer = this.gos[i].GetComponent<MeshRenderer>();
+            MeshFilter childFilter = this.gos[i].GetComponent<MeshFilter>();
+             Mesh mesh = childFilter.sharedMesh;
              // uv2 is copied unchanged; a mesh without one adds zeros, so the array set below
              // matches the combined vertex count.
-             uv1.AddRange(mesh.uv2.Length == mesh.vertexCount ? mesh.uv2 : new Vector2[mesh.vertexCount]);
+             combineduv2.AddRange(mesh.uv2.Length == mesh.vertexCount ? mesh.uv2 : new Vector2[mesh.vertexCount]);
 
             RecalculateMesh(mesh, rc[i]);
 
@@ -157,18 +147,18 @@ public class combinmesh : MonoBehaviour
             combine[i].transform = target.transform.worldToLocalMatrix * this.gos[i].localToWorldMatrix;//当前物体进行了position缩放转向等操作，transform做相应的转变
             // Hidden only after its mesh and matrix have been read.
             if (hidegos)
-                targetMeshRenderer.gameObject.SetActive(false);
+                childRenderer.gameObject.SetActive(false);
 
 
 
         }
 
-        this.filter.mesh = meshes;
+        this.filter.mesh = combinedMesh;
         this.filter.mesh.CombineMeshes(combine);
-        meshes.uv = combineduv.ToArray();
-        meshes.uv2 = uv1.ToArray();
-        target.GetComponent<MeshCollider>().sharedMesh = meshes;
-        print(Time.realtimeSinceStartup - oo);
+        combinedMesh.uv = combineduv.ToArray();
+        combinedMesh.uv2 = combineduv2.ToArray();
+        target.GetComponent<MeshCollider>().sharedMesh = combinedMesh;
+        print(Time.realtimeSinceStartup - startTime);
         meshcount = filter.mesh.subMeshCount;
     }
     public void UseAltas(Transform go, Texture2D altas, Rect rc)
@@ -184,12 +174,12 @@ public class combinmesh : MonoBehaviour
     public void RecalculateMesh(Mesh mesh, Rect rc)
     {
         
-            var qq= mesh.uv ;
-        for (int i=0;i< qq.Length; i++) {
+            var uvs= mesh.uv ;
+        for (int i=0;i< uvs.Length; i++) {
             // For example, with rect (0.5, 0, 0.5, 0.25), uv (0.2, 0.4) becomes (0.6, 0.1).
-            qq[i].x = rc.x + qq[i].x * rc.width;
-            qq[i].y = rc.y + qq[i].y * rc.height;
+            uvs[i].x = rc.x + uvs[i].x * rc.width;
+            uvs[i].y = rc.y + uvs[i].y * rc.height;
         }
-        combineduv.AddRange(qq);
+        combineduv.AddRange(uvs);
     }
 }
